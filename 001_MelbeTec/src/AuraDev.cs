@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Threading;
 using AsusAuraAnimation;
-using AuraServiceLib;
+using CylaLor;
 
 namespace MelbeTec {
     /// <summary>
@@ -11,10 +11,10 @@ namespace MelbeTec {
     /// </summary>
     public class AuraDev {
         public uint devType;
-        public IAuraSyncDevice device;
+        public IAuraSdkDevice device;
         public int width;
         public int height;
-        public IAuraRgbLight[] lightArray;
+        public IAuraSdkLed[] lightArray;
         public uint lightArrayLength;
         /// <summary>
         /// Starts unsignaled, so WaitOne blocks until Set is called.

@@ -84,5 +84,13 @@ namespace CylaLor
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x36)]
         public virtual extern void Oled_RestoreLastProfile();
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnCapabilityChange(_IServiceMediatorEvents_OnCapabilityChangeEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnCapabilityChange(_IServiceMediatorEvents_OnCapabilityChangeEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDeviceChange(_IServiceMediatorEvents_OnDeviceChangeEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDeviceChange(_IServiceMediatorEvents_OnDeviceChangeEventHandler handler);
     }
 }
