@@ -76,6 +76,36 @@ namespace CylaLor
             }
         }
 
+        /// <summary>
+        /// Run by Dispose, or by the runtime when the provider is collected: unadvises every sink
+        /// still listed and releases the connection point, as the last remove does. The service
+        /// may already be gone, so nothing here throws.
+        /// </summary>
+        ~_IServiceMediatorEvents_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IServiceMediatorEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             typeof(_IServiceMediatorEvents_EventProvider).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
