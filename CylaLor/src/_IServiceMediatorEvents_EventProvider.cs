@@ -35,11 +35,9 @@ namespace CylaLor
                     this.Init();
                 }
                 _IServiceMediatorEvents_SinkHelper helper = new _IServiceMediatorEvents_SinkHelper();
-                int pdwCookie = 0;
                 // Every handler gets its own sink and cookie; adding the same handler twice yields
                 // two subscriptions and needs two removes.
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // Set after Advise; the helper null-checks its delegate, so an event arriving in
                 // between is dropped rather than failing. If Advise throws, nothing is added to
                 // the list.
@@ -62,9 +60,7 @@ namespace CylaLor
                     this.Init();
                 }
                 _IServiceMediatorEvents_SinkHelper helper = new _IServiceMediatorEvents_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(helper, out pdwCookie);
-                helper.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // Same rules as add_OnCapabilityChange; this helper forwards only device-change
                 // events.
                 helper.m_OnDeviceChangeDelegate = handler;
@@ -118,12 +114,10 @@ namespace CylaLor
         /// </summary>
         private void Init()
         {
-            IConnectionPoint ppCP = null;
             Guid riid = new Guid(new byte[] { 
                 7, 0x8d, 0x73, 0xf3, 0xc3, 0x25, 0xd0, 0x4a, 170, 0x42, 0xb0, 0x35, 0xcb, 40, 0x39, 0x71
              });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint)ppCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
